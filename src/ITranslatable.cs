@@ -1,7 +1,7 @@
 namespace torneTec.HostCoreServer.Translation
 {
     /// <summary>
-    /// Interface for translatable runtime entities (e.g. DataObjectEntitiy, RateEntitiy, MethodEntity).
+    /// Interface for translatable runtime entities (e.g. DataObjectEntity, RateEntity, MethodEntity).
     /// </summary>
     public interface ITranslatable
     {
@@ -14,9 +14,9 @@ namespace torneTec.HostCoreServer.Translation
         /// <summary>
         /// Gets and sets the entity type to be used in the registry.
         ///
-        /// Normally this is ITranslatableEntity.QualifiedName, but in rare cases this is not the same.
+        /// Normally this is ITranslatable.QualifiedName, but in rare cases this is not the same.
         ///
-        /// E.g. the EntityType for a DataObjectEntitiy is EntityType.Channel.
+        /// E.g. the EntityType for a DataObjectEntity is EntityType.Channel.
         /// </summary>
         string EntityIdentifier { get; set; }
     }

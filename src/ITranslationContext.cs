@@ -58,7 +58,7 @@ namespace torneTec.HostCoreServer.Translation
         /// Tries to get a translated value to the given ITranslatable instance for the sepcified property and domain. Additionally a type cast to the given type parameter will be performed.
         /// </summary>
         /// <param name="entity">Instance of an ITranslatable type, e.g. DataObjectEntity, RateEntity or MethodEntity.</param>
-        /// <param name="property">The Translatableproperty instance, e.g. TranslatableProperty.Name.</param>
+        /// <param name="property">The TranslatableProperty instance, e.g. TranslatableProperty.Name.</param>
         /// <param name="domain">The name of the domain, e.g. MAS, VEOS.</param>
         /// <param name="translation">Out parameter for the translated value, when the method returns true, otherwise it is null.</param>
         /// <returns>True if a translated value is available, otherwise false.</returns>
@@ -67,7 +67,7 @@ namespace torneTec.HostCoreServer.Translation
         /// Tries to get a translated value to the given ITranslatable instance for the sepcified property. Additionally a type cast to the given type parameter will be performed.
         /// </summary>
         /// <param name="entity">Instance of an ITranslatable type, e.g. DataObjectEntity, RateEntity or MethodEntity.</param>
-        /// <param name="property">The Translatableproperty instance, e.g. TranslatableProperty.Name.</param>
+        /// <param name="property">The TranslatableProperty instance, e.g. TranslatableProperty.Name.</param>
         /// <param name="translation">Out parameter for the translated value, when the method returns true, otherwise it is null.</param>
         /// <returns>True if a translated value is available, otherwise false.</returns>
         bool Translate(object entity, TranslatableProperty property, out object translation);
@@ -77,7 +77,7 @@ namespace torneTec.HostCoreServer.Translation
         /// </summary>
         /// <typeparam name="T">The target type of the cast, when a value will be returned by the method.</typeparam>
         /// <param name="entity">Instance of an ITranslatable type, e.g. DataObjectEntity, RateEntity or MethodEntity.</param>
-        /// <param name="property">The Translatableproperty instance, e.g. TranslatableProperty.Name.</param>
+        /// <param name="property">The TranslatableProperty instance, e.g. TranslatableProperty.Name.</param>
         /// <param name="domain">The name of the domain, e.g. MAS, VEOS.</param>
         /// <param name="translation">Out parameter for the translated value, when the method returns true, otherwise it is null.</param>
         /// <returns>True if a translated value and a successful type cast is available, otherwise false.</returns>
@@ -87,7 +87,7 @@ namespace torneTec.HostCoreServer.Translation
         /// </summary>
         /// <typeparam name="T">The target type of the cast, when a value will be returned by the method.</typeparam>
         /// <param name="entity">Instance of an ITranslatable type, e.g. DataObjectEntity, RateEntity or MethodEntity.</param>
-        /// <param name="property">The Translatableproperty instance, e.g. TranslatableProperty.Name.</param>
+        /// <param name="property">The TranslatableProperty instance, e.g. TranslatableProperty.Name.</param>
         /// <param name="translation">Out parameter for the translated value, when the method returns true, otherwise it is null.</param>
         /// <returns>True if a translated value and a successful type cast is available, otherwise false.</returns>
         bool Translate<T>(object entity, TranslatableProperty property, out T translation);
@@ -96,14 +96,14 @@ namespace torneTec.HostCoreServer.Translation
         /// Checks whether a translation for the given ITranslatable instance for the sepcified property is available.
         /// </summary>
         /// <param name="entity">Instance of an ITranslatable type, e.g. DataObjectEntity, RateEntity or MethodEntity.</param>
-        /// <param name="property">The Translatableproperty instance, e.g. TranslatableProperty.Name.</param>
+        /// <param name="property">The TranslatableProperty instance, e.g. TranslatableProperty.Name.</param>
         /// <returns>True if a translated value is available, otherwise false.</returns>
         bool IsPropertySupported(object entity, TranslatableProperty property);
         /// <summary>
         /// Checks whether a translation for the given ITranslatable instance for the sepcified property and domain is available.
         /// </summary>
         /// <param name="entity">Instance of an ITranslatable type, e.g. DataObjectEntity, RateEntity or MethodEntity.</param>
-        /// <param name="property">The Translatableproperty instance, e.g. TranslatableProperty.Name.</param>
+        /// <param name="property">The TranslatableProperty instance, e.g. TranslatableProperty.Name.</param>
         /// <param name="domain">The name of the domain, e.g. MAS, VEOS.</param>
         /// <returns>True if a translated value is available, otherwise false.</returns>
         bool IsPropertySupported(object entity, TranslatableProperty property, string domain);

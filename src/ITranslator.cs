@@ -19,12 +19,12 @@ namespace torneTec.HostCoreServer.Translation
         /// properties. The first one in the list is the preferred one.
         /// </summary>
         /// <example>
-        /// For a DataObjectEntity the key is "EntityType.Channel" and the typical property List ["LongName", "Name", "Descrtiption"].
+        /// For a DataObjectEntity the key is "EntityType.Channel" and the typical property List ["LongName", "Name", "Description"].
         /// </example>
         Dictionary<string, IList<string>> Registry { get; }
 
         /// <summary>
-        /// Translate the value of a specific property from a specific entity (any ITranslatable type, e.g. DataObjectEntity, RateEntitiy or MethodEntity).
+        /// Translate the value of a specific property from a specific entity (any ITranslatable type, e.g. DataObjectEntity, RateEntity or MethodEntity).
         /// </summary>
         /// <param name="entity">An ITranslatable instance.</param>
         /// <param name="property">A TranslatableProperty instance specifiying the property to be translated, e.g. TranslatableProperty.Description.</param>
@@ -32,7 +32,7 @@ namespace torneTec.HostCoreServer.Translation
         /// <returns>Returns the translated property value or null.</returns>
         object Translate(object entity, TranslatableProperty property, ITranslationContext tc);
         /// <summary>
-        /// Translate the value of a specific property from a specific entity (any ITranslatable type, e.g. DataObjectEntity, RateEntitiy or MethodEntity),
+        /// Translate the value of a specific property from a specific entity (any ITranslatable type, e.g. DataObjectEntity, RateEntity or MethodEntity),
         /// preferring resources from a specific domain.
         /// </summary>
         /// <param name="entity">An ITranslatable instance.</param>
@@ -42,7 +42,7 @@ namespace torneTec.HostCoreServer.Translation
         /// <returns>Returns the translated property value or null.</returns>
         object Translate(object entity, TranslatableProperty property, string domain, ITranslationContext tc);
         /// <summary>
-        /// Translate the value of a specific property from a specific entity (any ITranslatable type, e.g. DataObjectEntity, RateEntitiy or MethodEntity).
+        /// Translate the value of a specific property from a specific entity (any ITranslatable type, e.g. DataObjectEntity, RateEntity or MethodEntity).
         /// </summary>
         /// <param name="entity">An ITranslatable instance.</param>
         /// <param name="property">A TranslatableProperty instance specifiying the property to be translated, e.g. TranslatableProperty.Description.</param>
@@ -51,7 +51,7 @@ namespace torneTec.HostCoreServer.Translation
         /// <returns>Returns true if a translated value is available, otherwise false.</returns>
         bool Translate(object entity, TranslatableProperty property, ITranslationContext tc, out object translation);
         /// <summary>
-        /// Translate the value of a specific property from a specific entity (any ITranslatable type, e.g. DataObjectEntity, RateEntitiy or MethodEntity),
+        /// Translate the value of a specific property from a specific entity (any ITranslatable type, e.g. DataObjectEntity, RateEntity or MethodEntity),
         /// preferring resources from a specific domain.
         /// </summary>
         /// <param name="entity">An ITranslatable instance.</param>
